@@ -16,12 +16,12 @@ public class ParticleSeek : MonoBehaviour
     {
         // Sized to the live count each frame, so the array always matches what GetParticles fills
         // and SetParticles writes back.
-        var world_points = new ParticleSystem.Particle[ps.particleCount];
-        ps.GetParticles(world_points);
+        var particles = new ParticleSystem.Particle[ps.particleCount];
+        ps.GetParticles(particles);
 
-        for (int i = 0; i < world_points.Length; i++)
+        for (int i = 0; i < particles.Length; i++)
         {
-            ParticleSystem.Particle p = world_points[i];
+            ParticleSystem.Particle p = particles[i];
             Vector3 local_position;
             // Positions are stored in the simulation space, so convert them to world space before
             // comparing with the target's world position.
@@ -43,11 +43,11 @@ public class ParticleSeek : MonoBehaviour
             // 0.02s adds 0.2.
             Vector3 adjustment = seek * force * Time.deltaTime;
             p.velocity += adjustment;
-            world_points[i] = p;
+            particles[i] = p;
         }
 
         // Modified copies only take effect once written back.
-        ps.SetParticles(world_points, world_points.Length);
+        ps.SetParticles(particles, particles.Length);
 
     }
 }
