@@ -22,23 +22,23 @@ public class ParticleSeek : MonoBehaviour
         for (int i = 0; i < particles.Length; i++)
         {
             ParticleSystem.Particle p = particles[i];
-            Vector3 local_position;
+            Vector3 world_position;
             // Positions are stored in the simulation space, so convert them to world space before
             // comparing with the target's world position.
             if (ps.main.simulationSpace == ParticleSystemSimulationSpace.Local)
             {
-                local_position = transform.TransformPoint(p.position);
+                world_position = transform.TransformPoint(p.position);
             }
             else if (ps.main.simulationSpace == ParticleSystemSimulationSpace.Custom)
             {
-                local_position = ps.main.customSimulationSpace.TransformPoint(p.position);
+                world_position = ps.main.customSimulationSpace.TransformPoint(p.position);
             }
             else
             {
-                local_position = p.position;
+                world_position = p.position;
             }
             // This is a simple seek function
-            Vector3 seek = (target.position - local_position).normalized;
+            Vector3 seek = (target.position - world_position).normalized;
             // Scaling by deltaTime makes force a per-second velocity change, e.g. force 10 at
             // 0.02s adds 0.2.
             Vector3 adjustment = seek * force * Time.deltaTime;
